@@ -1,0 +1,9 @@
+using ValbeFen.Entita;
+
+namespace ValbeFen.Data
+{
+    public class DMTipoEsameBioLocal : DMTipoEsameComune<TipoEsameBio>
+    {
+        public static DMTipoEsameBioLocal DM;
+    }
+}
