@@ -280,6 +280,7 @@ namespace LizardWorkstationServer.Servizi
                         }
                         catch
                         {
+                            outputStream.Close();
                             HostServizi.IsAccettaChiamate = true;
                             Log.writeLog("Errore scompressione Backup Remoto: Password non corrispondente");
                             return 5;
@@ -330,7 +331,9 @@ namespace LizardWorkstationServer.Servizi
             {
                 try
                 {
-                    List<ValbeFen.Entita.Licenza> l = ValbeFen.Data.DMLicenza.DM.LeggiTutto();
+                    if (ValbeFen.Data.DMLicenzaLocal.DM == null)
+                        ValbeFen.Data.DMLicenzaLocal.DM = new ValbeFen.Data.DMLicenzaLocal();
+                    List<ValbeFen.Entita.Licenza> l = ValbeFen.Data.DMLicenzaLocal.DM.LeggiTutto();
                     if (l.Count > 0)
                         IDSTUDIO = l[0].IDSTUDIO;
                 }
