@@ -16,52 +16,6 @@ using Xunit;
 
 namespace Tests
 {
-    public class AvvioTest
-    {
-        class ServizioDiProva : Service1
-        {
-            public void Ferma()
-            {
-                OnStop();
-            }
-        }
-
-        [Fact]
-        public void LAvvioPreparaLaCartellaDatiEServeFinoAlloStop()
-        {
-            int porta = Rete.PortaLibera();
-            Service1.UDPPort_ServerListen = porta;
-            Service1.UDPPort_ClientListen = Rete.PortaLibera();
-            ServizioDiProva servizio = new ServizioDiProva();
-            Rete.SuUnAltroThread(servizio.StartUp);
-            try
-            {
-                string dati = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ValbeFen");
-                Assert.Equal(dati, Istanze.PathDati);
-                foreach (string cartella in new[] { "Data", "In", "Out", "Update", Path.Combine("Update", "Backup") })
-                    Assert.True(Directory.Exists(Path.Combine(dati, cartella)), cartella);
-                foreach (string file in new[] { "ValbeFen.ini", "operatore1.dll", "operatore2.dll", Path.Combine("Data", "LizardDB.sdb"), Path.Combine("Data", "LizardDBE.empty") })
-                    Assert.True(File.Exists(Path.Combine(dati, file)), file);
-                Assert.Equal(0, Istanze.IDSTUDIO);
-                Assert.True(servizio.IsErroreAperturaFirewall);
-                Assert.Contains("Errore apertura porta firewall", File.ReadAllText(Path.Combine(dati, "ValbeFen.log")));
-                Assert.True(HostServizi.IsAccettaChiamate);
-                Assert.Equal("TEST OK", Rete.Canale<IServicePaziente>("http://localhost:" + porta + "/lizardworkstation.net/").Test());
-                Assert.True(new DMAnamnesiSezioneLocal().Insert(new AnamnesiSezione { Descrizione = "Avvio" }));
-            }
-            finally
-            {
-                Rete.SuUnAltroThread(servizio.Ferma);
-            }
-
-            // Dopo lo stop le porte sono di nuovo libere
-            new UdpClient(porta).Close();
-            TcpListener l = new TcpListener(IPAddress.Loopback, porta);
-            l.Start();
-            l.Stop();
-        }
-    }
-
     public class ReceiveBroadcastTest
     {
         [Fact]
@@ -94,39 +48,85 @@ namespace Tests
         }
     }
 
-    public class HostDiProva : IDisposable
+    /// <summary>
+    /// Il servizio avviato come fa OnStart, su porte libere; lo stop deve liberarle. Sotto il test
+    /// host di dotnet test ogni apertura degli host rallenta le chiamate: si avvia una volta sola.
+    /// </summary>
+    public class ServizioAvviato : IDisposable
     {
-        public readonly CartellaDati Dati = new CartellaDati();
+        class ServizioDiProva : Service1
+        {
+            public void Ferma()
+            {
+                OnStop();
+            }
+        }
+
+        readonly ServizioDiProva servizio = new ServizioDiProva();
+        public readonly string PathDati;
         public readonly string Indirizzo;
 
-        public HostDiProva()
+        public ServizioAvviato()
         {
-            int porta = Rete.PortaLibera();
-            Rete.SuUnAltroThread(() => HostServizi.Start("prova", porta, false));
-            Indirizzo = "http://localhost:" + porta + "/prova/";
+            Service1.UDPPort_ServerListen = Rete.PortaLibera();
+            Service1.UDPPort_ClientListen = Rete.PortaLibera();
+            Rete.SuUnAltroThread(servizio.StartUp);
+            PathDati = Istanze.PathDati;
+            Indirizzo = "http://localhost:" + Service1.UDPPort_ServerListen + "/lizardworkstation.net/";
+        }
+
+        public bool IsErroreAperturaFirewall
+        {
+            get { return servizio.IsErroreAperturaFirewall; }
         }
 
         public void Dispose()
         {
-            Rete.SuUnAltroThread(HostServizi.Close);
-            Dati.Dispose();
+            Rete.SuUnAltroThread(servizio.Ferma);
+            new UdpClient(Service1.UDPPort_ServerListen).Close();
+            TcpListener l = new TcpListener(IPAddress.Loopback, Service1.UDPPort_ServerListen);
+            l.Start();
+            l.Stop();
         }
     }
 
-    public class WcfTest : IClassFixture<HostDiProva>
+    public class ServizioAvviatoTest : IClassFixture<ServizioAvviato>, IDisposable
     {
-        readonly string indirizzo;
+        readonly ServizioAvviato avviato;
+        readonly CartellaDati dati;
 
-        public WcfTest(HostDiProva host)
+        public ServizioAvviatoTest(ServizioAvviato avviato)
         {
-            indirizzo = host.Indirizzo;
-            Istanze.PathDati = host.Dati.Percorso;
+            this.avviato = avviato;
+            dati = new CartellaDati();
             HostServizi.IsAccettaChiamate = true;
+        }
+
+        public void Dispose()
+        {
+            dati.Dispose();
         }
 
         T Canale<T>()
         {
-            return Rete.Canale<T>(indirizzo);
+            return Rete.Canale<T>(avviato.Indirizzo);
+        }
+
+        [Fact]
+        public void LAvvioPreparaLaCartellaDatiEApreIlDatabase()
+        {
+            string cartellaDati = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ValbeFen");
+            Assert.Equal(cartellaDati, avviato.PathDati);
+            foreach (string cartella in new[] { "Data", "In", "Out", "Update", Path.Combine("Update", "Backup") })
+                Assert.True(Directory.Exists(Path.Combine(cartellaDati, cartella)), cartella);
+            foreach (string file in new[] { "ValbeFen.ini", "operatore1.dll", "operatore2.dll", Path.Combine("Data", "LizardDB.sdb"), Path.Combine("Data", "LizardDBE.empty") })
+                Assert.True(File.Exists(Path.Combine(cartellaDati, file)), file);
+            Assert.Equal(0, Istanze.IDSTUDIO);
+            Assert.True(avviato.IsErroreAperturaFirewall);
+            Assert.Contains("Errore apertura porta firewall", File.ReadAllText(Path.Combine(cartellaDati, "ValbeFen.log")));
+
+            Istanze.PathDati = avviato.PathDati;
+            Assert.NotNull(new DMAnamnesiSezioneLocal().LeggiTutto());
         }
 
         [Fact]
@@ -266,6 +266,16 @@ namespace Tests
             Assert.False(servizio.EseguiAggiornamento("<UPDATE_PASSWORD>", Path.Combine("..", "fuori.zip"), null, zip, null));
             Assert.False(File.Exists(Path.Combine(dati.Percorso, "fuori.zip")));
             Assert.Empty(Directory.GetFiles(Path.Combine(dati.Percorso, "Update")));
+        }
+
+        [Fact]
+        public void LAggiornamentoSalvaIFileEAvviaUpdateFilesWS()
+        {
+            byte[] lud = { 1, 2 };
+            byte[] luws = { 3 };
+            Assert.True(servizio.EseguiAggiornamento("<UPDATE_PASSWORD>", "lud.zip", "luws.zip", lud, luws));
+            Assert.Equal(lud, File.ReadAllBytes(Path.Combine(dati.Percorso, "Update", "lud.zip")));
+            Assert.Equal(luws, File.ReadAllBytes(Path.Combine(dati.Percorso, "Update", "luws.zip")));
         }
     }
 }

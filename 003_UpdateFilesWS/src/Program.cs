@@ -111,7 +111,7 @@ namespace UpdateFilesWS
             }
             if (sLingua == "SP")
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("sp");
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("es");
             }
             if (sLingua == "PT")
             {
@@ -119,7 +119,7 @@ namespace UpdateFilesWS
             }
             if (sLingua == "CN")
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("cn");
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture("zh-CN");
             }
             // Resources in LingueUF follow the culture set here, so this must run before Form1 is
             // created.

@@ -415,7 +415,7 @@ namespace LizardWorkstationServer.Servizi
                     return false;
 
                 ProcessStartInfo psi = new ProcessStartInfo();
-                psi.FileName = pathBinaryFiles + "\\UpdateFilesWS.exe";
+                psi.FileName = Path.Combine(pathBinaryFiles, "UpdateFilesWS.exe");
                 psi.Arguments = string.Empty;
                 psi.WindowStyle = ProcessWindowStyle.Normal;
                 psi.UseShellExecute = true;

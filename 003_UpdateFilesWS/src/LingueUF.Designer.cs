@@ -1,0 +1,92 @@
+namespace UpdateFilesWS {
+    /// <summary>
+    ///   Classe di risorse fortemente tipizzata per la ricerca di stringhe localizzate e così via.
+    /// </summary>
+    // Questa classe è stata generata automaticamente dalla classe StronglyTypedResourceBuilder.
+    // tramite uno strumento quale ResGen o Visual Studio.
+    // Per aggiungere o rimuovere un membro, modificare il file con estensione ResX ed eseguire nuovamente ResGen
+    // con l'opzione /str oppure ricompilare il progetto di Visual Studio.
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    public class LingueUF {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal LingueUF() {
+        }
+        
+        /// <summary>
+        ///   Restituisce l'istanza di ResourceManager memorizzata nella cache utilizzata da questa classe.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("UpdateFilesWS.LingueUF", typeof(LingueUF).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Esegue l'override della proprietà CurrentUICulture del thread corrente per tutte le
+        ///   ricerche di risorse eseguite utilizzando questa classe di risorse fortemente tipizzata.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        public static string Titolo {
+            get {
+                return ResourceManager.GetString("Titolo", resourceCulture);
+            }
+        }
+        
+        public static string AggiornamentoInCorso {
+            get {
+                return ResourceManager.GetString("AggiornamentoInCorso", resourceCulture);
+            }
+        }
+        
+        public static string NessunAggiornamento {
+            get {
+                return ResourceManager.GetString("NessunAggiornamento", resourceCulture);
+            }
+        }
+        
+        public static string AggiornamentoCompletato {
+            get {
+                return ResourceManager.GetString("AggiornamentoCompletato", resourceCulture);
+            }
+        }
+        
+        public static string ErroreAggiornamento {
+            get {
+                return ResourceManager.GetString("ErroreAggiornamento", resourceCulture);
+            }
+        }
+        
+        public static string ErroreArrestoServizio {
+            get {
+                return ResourceManager.GetString("ErroreArrestoServizio", resourceCulture);
+            }
+        }
+        
+        public static string ErroreAvvioServizio {
+            get {
+                return ResourceManager.GetString("ErroreAvvioServizio", resourceCulture);
+            }
+        }
+    }
+}
