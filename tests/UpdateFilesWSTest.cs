@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
@@ -47,6 +48,35 @@ namespace Tests
             Assert.Equal("aggiunto", File.ReadAllText(Path.Combine(programma, "Install", "nuovo.ini")));
             Assert.False(Directory.Exists(Path.Combine(update, "Backup", "Install")));
             Assert.Empty(Directory.GetFiles(update, "*.zip"));
+        }
+
+        [Fact]
+        public void SiAvviaConLaLinguaSpagnolaECinese()
+        {
+            string cartellaDati = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "ValbeFen");
+            string ini = Path.Combine(cartellaDati, "ValbeFen.ini");
+            string iniPrima = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            Directory.CreateDirectory(cartellaDati);
+            try
+            {
+                foreach (string lingua in new[] { "SP", "CN" })
+                {
+                    File.WriteAllText(ini, "Lingua=" + lingua + Environment.NewLine);
+                    using (Process p = Process.Start(new ProcessStartInfo(typeof(Form1).Assembly.Location) { UseShellExecute = false }))
+                    {
+                        // mostra l'esito e si chiude da sé dopo dieci secondi
+                        Assert.True(p.WaitForExit(120000), lingua);
+                        Assert.Equal(0, p.ExitCode);
+                    }
+                }
+            }
+            finally
+            {
+                if (iniPrima == null)
+                    File.Delete(ini);
+                else
+                    File.WriteAllText(ini, iniPrima);
+            }
         }
     }
 }

@@ -151,7 +151,7 @@ namespace LizardWorkstationService
                 DirectorySecurity AccessControl;
                 AccessControl = dirInfo.GetAccessControl();
                 AccessControl.AddAccessRule(new FileSystemAccessRule("Users",
-                                                                     FileSystemRights.FullControl,
+                                                                     FileSystemRights.ReadAndExecute,
                                                                      InheritanceFlags.ContainerInherit |
                                                                      InheritanceFlags.ObjectInherit,
                                                                      PropagationFlags.None,
@@ -313,7 +313,7 @@ namespace LizardWorkstationService
             MuoviFile("LizardDB.sdb", percDb);
             MuoviFile("LizardDBE.empty", percDb);
             //Muovo anche le righe di parametro dell'ini ma devo fare l'update dopo
-            isPrimaInstallazione = MuoviFile("ValbeFen.ini", dataFilesPath);
+            isPrimaInstallazione |= MuoviFile("ValbeFen.ini", dataFilesPath);
             MuoviFile("operatore1.dll", dataFilesPath);
             MuoviFile("operatore2.dll", dataFilesPath);
         }

@@ -172,17 +172,23 @@ namespace LizardWorkstationServer.Servizi
                 zipfile.Close();
 
                 //inviare file a WEB SERVICE
-                ValbeFen.AttivazioneWeb.ServizioAttivazione s = new ValbeFen.AttivazioneWeb.ServizioAttivazione();
-                FileStream csvFileStream = File.OpenRead(Istanze.PathDati + System.IO.Path.DirectorySeparatorChar + filename);
-                byte[] content = new byte[csvFileStream.Length];
-                csvFileStream.Read(content, 0, content.Length);
-                csvFileStream.Close();
-                csvFileStream.Dispose();
-                s.BackupRemoto_CaricaDB_2_0(content, IDSTUDIO, PK, "<SERVICE_KEY>");
-                //CANCELLO DATABASE TEMPORANEO
-                System.IO.File.Delete(sourcepath);
-                //CANCELLO ZIP
-                System.IO.File.Delete(zippath);
+                try
+                {
+                    ValbeFen.AttivazioneWeb.ServizioAttivazione s = new ValbeFen.AttivazioneWeb.ServizioAttivazione();
+                    FileStream csvFileStream = File.OpenRead(Istanze.PathDati + System.IO.Path.DirectorySeparatorChar + filename);
+                    byte[] content = new byte[csvFileStream.Length];
+                    csvFileStream.Read(content, 0, content.Length);
+                    csvFileStream.Close();
+                    csvFileStream.Dispose();
+                    s.BackupRemoto_CaricaDB_2_0(content, IDSTUDIO, PK, "<SERVICE_KEY>");
+                }
+                finally
+                {
+                    //CANCELLO DATABASE TEMPORANEO
+                    System.IO.File.Delete(sourcepath);
+                    //CANCELLO ZIP
+                    System.IO.File.Delete(zippath);
+                }
             }
             catch (Exception ex)
             {
